@@ -27,8 +27,8 @@ namespace NorvoNex
             }
 
 			// The bundle file must sit next to this DLL; a missing file leaves assetBundle null.
-			string assetDir = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "laptopbundle");
-            AssetBundle assetBundle = AssetBundle.LoadFromFile(assetDir);
+			string assetBundlePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "laptopbundle");
+            AssetBundle assetBundle = AssetBundle.LoadFromFile(assetBundlePath);
             Item myItem = assetBundle.LoadAsset<Item>("Assets/LaptopItem.asset");
 
             // The spawn prefab must be registered as a network prefab before the item is
